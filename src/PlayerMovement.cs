@@ -26,11 +26,8 @@ public class PlayerMovement : MonoBehaviour
         // The axis is in the range -1 to 1; at full input the player moves horizontalSpeed units
         // per second.
         this.transform.position += new Vector3(input_Horizontal, 0, 0) * Time.deltaTime * horizontalSpeed;
-        // This also writes the time scale each frame; together with ESCClicker, the last script to
-        // run sets the value.
         if(destoyIcon.activeSelf)
             {Time.timeScale=0;}
-        else {Time.timeScale=1;}
         
     }
     /// <summary>
