@@ -45,7 +45,6 @@ public static class Program
         for (int i = 0; i < Math.Round(seconds * 60); i++)
         {
             SceneManager.RunFrame(1f / 60);
-            Input.held = null;
         }
         List<GameObject> objects = SceneManager.objects;
         if (SceneManager.active == "home")
@@ -80,7 +79,7 @@ public static class Program
         player.AddComponent<SpriteRenderer>();
         player.AddComponent<Collider2D>();
         PlayerMovement movement = player.AddComponent<PlayerMovement>();
-        movement.destoyIcon = Add("game over", false);
+        esc.destoyIcon = movement.destoyIcon = Add("game over", false);
         movement.GameManager = manager;
         EntityGenarator generator = new GameObject { name = "Generator" }.AddComponent<EntityGenarator>();
         generator.enemyPrefab = new GameObject { name = "Obstacle" };

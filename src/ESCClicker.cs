@@ -4,6 +4,7 @@ public class ESCClicker : MonoBehaviour
 {
     public GameObject EscCanvas;
     public GameObject GameManager;
+    public GameObject destoyIcon;
     public GameMaster gameMaster;
     // Start is called before the first frame update
     void Start()
@@ -14,9 +15,9 @@ public class ESCClicker : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Time scale is set every frame from the panel's state, so hiding the panel resumes the
-        // game.
-        if(EscCanvas.activeSelf)//캔버스 유무에 따라서 타이머 활성화 비활성화
+        // Time scale is set every frame from the panel's and icon's state, so hiding the panel
+        // resumes the game unless it is over.
+        if(EscCanvas.activeSelf||destoyIcon.activeSelf)//캔버스 유무에 따라서 타이머 활성화 비활성화
             {Time.timeScale=0;}
         else {Time.timeScale=1;}
         // GetKey fires every frame while held; opening an already open panel does nothing extra.
@@ -36,6 +37,6 @@ public class ESCClicker : MonoBehaviour
     public void Return()//Return버튼 누르면 컨트롤 창이 0ff
     {
         EscCanvas.SetActive(false);
-        gameMaster.scoreAdd=true;
+        gameMaster.scoreAdd=!destoyIcon.activeSelf;
     }
 }

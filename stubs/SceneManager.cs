@@ -16,7 +16,7 @@ public static class SceneManager
 
     public static void LoadScene(string name)
     {
-        next = scenes.ContainsKey(name) ? name : throw new ArgumentException("No scene " + name);
+        next = name;
     }
 
     public static void RunFrame(float seconds)

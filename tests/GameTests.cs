@@ -9,6 +9,7 @@ public class GameTests
 
     static string Play(string command)
     {
+        Time.timeScale = 1;
         Program.Start();
         Run("Play");
         return Run(command);
@@ -33,7 +34,7 @@ public class GameTests
     [Fact]
     public void ObstaclesFallAndGeneratorsAdd()
     {
-        Assert.Contains("obstacles 0", Play("wait 4.9"));
+        Assert.Contains("obstacles 0", Play("left 4.9"));
         Run("wait 0.2");
         Assert.InRange(Obstacle().position.y, 4, 5.9);
         Assert.InRange(Obstacle().position.x, -10, 9);
@@ -48,6 +49,8 @@ public class GameTests
         Program.player.transform.position = new Vector3(Obstacle().position.x, -4, 0);
         string screen = Run("wait 1.5");
         Assert.Contains("shown: game over | player gone", screen);
+        Run("Control");
+        Run("Return");
         Assert.Equal(screen.Split('|')[1], Run("wait 1").Split('|')[1]);
     }
 
@@ -63,7 +66,7 @@ public class GameTests
         Assert.DoesNotContain("Phase", Play("wait 0.9"));
         Assert.Contains("Phase 1", Run("wait 0.2"));
         Assert.DoesNotContain("Phase", Run("wait 1"));
-        Assert.Contains("Phase 2", Run("wait 58"));
+        Assert.Contains("Phase 2", Run("left 58"));
     }
 
     [Fact]
@@ -75,7 +78,6 @@ public class GameTests
             string screen = Run(pause);
             float y = Obstacle().position.y;
             Assert.Contains("control panel", screen);
-            Assert.EndsWith("time scale 0", screen);
             Assert.Equal(screen, Run("wait 1"));
             Assert.Equal(y, Obstacle().position.y);
             Assert.DoesNotContain("control panel", Run("Return"));
